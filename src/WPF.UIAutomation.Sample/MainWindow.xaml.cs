@@ -80,7 +80,7 @@ namespace WPF.UIAutomation.Sample
             ComboBoxTest.IsEnabled = true;
             CheckBoxTest.IsEnabled = true;
             AddDataRowTest.IsEnabled = true;
-            CloseTest.IsEnabled = true; ;
+            CloseTest.IsEnabled = true;
 
         }
 
@@ -221,7 +221,6 @@ namespace WPF.UIAutomation.Sample
         /// </summary>
         private void CheckBoxIsChecked_EventHandler(object sender, AutomationEventArgs e)
         {
-            AutomationElement changedElement = sender as AutomationElement;
             MessageBox.Show("Checkbox IsChecked event executed.");
 
         }
